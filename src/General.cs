@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class General : MonoBehaviour
+{
+    public static bool StartLevel;
+}
